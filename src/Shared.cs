@@ -1,0 +1,241 @@
+using System;
+using System.Windows.Forms;
+using System.Text;
+using System.Drawing;
+using yiwoSDK;
+
+namespace WebQQ
+{
+    //公共对象与消息窗口操作
+    internal static class Shared
+    {
+        public static CHttpWeb Http = new CHttpWeb();
+        public static CWebQQ WebQQClient = new CWebQQ();
+        public static CEncode Encoder = new CEncode();
+
+        public static frmFriendMsg[] frmFriend = new frmFriendMsg[50];
+        public static frmGroupMsg[] frmGroup = new frmGroupMsg[50];
+
+        public static frmMain fMain = new frmMain();
+        
+        public static int CountFriendFrm = 0;
+        public static int CountGroupFrm = 0;
+
+        //当前在线状态对应的ID
+        public static int CurrStatusId = 0;
+        //登陆后自己的姓名
+        public static string MyNick = "";
+        //登陆后的个性签名
+        public static string MySign = "";
+        //当前表情ID
+        public static string CurrFaceID = "-1";
+
+        public static void ShowFriendFrm(ListView lvwFriends, FriendMsgData FMsg)
+        {
+            string nick = "";
+
+            if (FMsg.id.Length == 0)
+            {
+                for (int i = 0; i < lvwFriends.Items.Count; i++)
+                    if (lvwFriends.Items[i].SubItems[3].Text == FMsg.from_uin)
+                        nick = lvwFriends.Items[i].SubItems[1].Text;
+            }
+            else //临时消息
+            {
+                CData.json j = new CData.json("", true);
+                j.SetData(WebQQClient.GetStrangerCard(FMsg.from_uin), true);
+                nick = j.GetValue("nick", "", true);
+            }
+
+            int k = -1;
+            for (int i = 0; i < CountFriendFrm; i++)
+            {
+                if (frmFriend[i].uin == FMsg.from_uin)
+                {
+                    k = i;
+                    break;
+                }
+            }
+            if (k == -1)
+            {
+                k = CountFriendFrm++;
+                frmFriend[k] = new frmFriendMsg();
+                frmFriend[k].gid = FMsg.id;
+                frmFriend[k].nick = nick;
+                frmFriend[k].uin = FMsg.from_uin;
+            }
+            frmFriend[k].Show();
+
+            if (FMsg.content != null)
+            {
+                for (int i = 0; i <= FMsg.content.GetUpperBound(0); i++)
+                {
+                    if (i != 0)
+                        nick = "";
+                    if (FMsg.content[i].IndexOf("=") > 0)
+                    {
+                        CFace face = new CFace();
+                        string[] tempface = FMsg.content[i].Split('=');
+                        if (tempface[0] == "file_path") //文件路径方式传递表情 
+                            face.file_path = tempface[1];
+                        else if (tempface[0] == "face") 
+                            face.face = CFace.GetRevFaceID(Convert.ToInt32(tempface[1])).ToString();
+
+                        Image image = WebQQClient.GetFriendMsgImage(FMsg.from_uin, face);
+
+                        frmFriend[k].AddRecRtx(nick, "", null, image);
+                    }
+                    else
+                    {
+                        frmFriend[k].AddRecRtx(nick, FMsg.content[i], FMsg.cfont, null);
+                    }
+                }
+            }
+        }
+
+        public static void ShowGroupFrm(ListView lvwGroupName, GroupMsgData GMsg)
+        {
+            string nick = "";
+            for (int i = 0; i < lvwGroupName.Items.Count; i++)
+            {
+                if (lvwGroupName.Items[i].SubItems[3].Text == GMsg.from_uin)
+                    nick = lvwGroupName.Items[i].SubItems[1].Text;
+            }
+
+            int k = -1;
+            for (int i = 0; i < CountGroupFrm; i++)
+            {
+                if (frmGroup[i].gid == GMsg.from_uin)
+                {
+                    k = i;
+                    break;
+                }
+            }
+            if (k == -1)
+            {
+                k = CountGroupFrm++;
+                frmGroup[k] = new frmGroupMsg();
+                frmGroup[k].name = nick;
+                frmGroup[k].gid = GMsg.from_uin;
+                frmGroup[k].code = GMsg.group_code;
+            }
+            frmGroup[k].Show();
+            if (frmGroup[k].lvwGroupMemberList.Items.Count <= 0)
+            {
+                frmGroup[k].LoadGroupMemberList();
+            }
+            //获取发送发昵称
+            string sendnick = "";
+            for (int i = 0; i < frmGroup[k].lvwGroupMemberList.Items.Count; i++)
+            {
+                if (frmGroup[k].lvwGroupMemberList.Items[i].SubItems[3].Text == GMsg.send_uin)
+                    sendnick = frmGroup[k].lvwGroupMemberList.Items[i].SubItems[1].Text;
+            }
+            if (GMsg.content != null)
+            {
+                for (int i = 0; i <= GMsg.content.GetUpperBound(0); i++)
+                {
+                    if (i != 0)
+                        sendnick = "";
+                    if (GMsg.content[i].IndexOf("=") > 0)
+                    {
+                        CFace face = new CFace();
+                        string[] tempface = GMsg.content[i].Split('=');
+                        if (tempface[0] == "cface")
+                        {
+                            string[] cface = tempface[1].Split(',');
+                            face.name = cface[0];
+                            face.file_id = cface[1];
+                            face.server = cface[2];
+                        }
+                        else if (tempface[0] == "face")
+                            face.face = CFace.GetRevFaceID(Convert.ToInt32(tempface[1])).ToString();
+
+                        Image image = WebQQClient.GetGroupMsgImage(GMsg.group_code, GMsg.from_uin, face);
+
+                        frmGroup[k].AddRecRtx(sendnick, "", null, image);
+                    }
+                    else
+                    {
+                        frmGroup[k].AddRecRtx(sendnick, GMsg.content[i], GMsg.cfont, null);
+                    }                    
+                }
+            }
+            frmGroup[k].InitGroupMemberQQnumber();            
+        }
+        
+        public static string GetQQNumber(ListView lvw, string uin, int pos = 3)
+        {
+            string qq = "";
+            for (int i = 0; i < lvw.Items.Count; i++)
+            {
+                if (lvw.Items[i].SubItems[pos].Text == uin)
+                {
+                    qq = lvw.Items[i].SubItems[2].Text;
+                    break;
+                }
+            }
+            return qq;
+        }
+
+        public static string GetQQNick(ListView lvw, string uin, int pos = 3)
+        {
+            string qq = "";
+            for (int i = 0; i < lvw.Items.Count; i++)
+            {
+                if (lvw.Items[i].SubItems[pos].Text == uin)
+                {
+                    qq = lvw.Items[i].SubItems[1].Text;
+                    break;
+                }
+            }
+            return qq;
+        }
+        
+        public static string GetGroupNumber(ListView lvw, string gid, int pos = 3)
+        {
+            string num = "";
+            for (int i = 0; i < lvw.Items.Count; i++)
+            {
+                if (lvw.Items[i].SubItems[pos].Text == gid)
+                {
+                    num = lvw.Items[i].SubItems[2].Text;
+                    break;
+                }
+            }
+            return num;
+        }
+
+        public static string GetGroupName(ListView lvw, string gid, int pos = 3)
+        {
+            string name = "";
+            for (int i = 0; i < lvw.Items.Count; i++)
+            {
+                if (lvw.Items[i].SubItems[pos].Text == gid)
+                {
+                    name = lvw.Items[i].SubItems[1].Text;
+                    break;
+                }
+            }
+            return name;
+        }
+
+        //图像灰度化
+        public static Bitmap WhiteAndBlack(Image image)
+        {
+            Bitmap bmp = (Bitmap)image;
+            int width = bmp.Width;
+            int height = bmp.Height;
+            for (int x = 0; x < width; x++)
+            {
+                for (int y = 0; y < height; y++)
+                {
+                    Color color = bmp.GetPixel(x, y);
+                    int i = (color.R + color.G + color.B) / 3;
+                    bmp.SetPixel(x, y, Color.FromArgb(i, i, i));
+                }
+            }
+            return bmp;
+        }
+    }
+}
