@@ -63,7 +63,7 @@ namespace WebQQ
         //返回word的应答句
         public static string GetWord(string poll_type, string Speaker, string word)
         {
-            if (config.IsStopUseRobot)//机器人已关闭
+            if (config.IsStopUseRobot && word.IndexOf("#启用") < 0)//机器人已关闭
                 return "禁止将无法获取消息";
 
             string repWord = "";

@@ -42,7 +42,7 @@ namespace WebQQ
             }
             else //临时消息
             {
-                CData.json j = new CData.json("", true);
+                yiwoSDK.CData.json j = new yiwoSDK.CData.json("", true);
                 j.SetData(WebQQClient.GetStrangerCard(FMsg.from_uin), true);
                 nick = j.GetValue("nick", "", true);
             }
@@ -218,6 +218,51 @@ namespace WebQQ
                 }
             }
             return name;
+        }
+
+        //聊天字体转换为系统字体与颜色
+        public static Font ToFont(CFont font)
+        {
+            string[] style = font.style.Split(',');
+            FontStyle fs = (style[0] == "1" ? FontStyle.Bold : 0) | (style[1] == "1" ? FontStyle.Italic : 0) | (style[2] == "1" ? FontStyle.Underline : 0);
+            return new Font(font.name, Convert.ToSingle(font.size), fs);
+        }
+
+        public static Color ToColor(CFont font)
+        {
+            return Color.FromArgb(Convert.ToInt32(font.color, 16));
+        }
+
+        //聊天记录：有昵称时先写昵称和时间，再写文字或图片
+        public static void AddRecRtx(RichTextBox rtx, string nick, string text, CFont font, Image image)
+        {
+            rtx.SelectionStart = rtx.TextLength;
+            if (nick.Length > 0)
+            {
+                rtx.SelectionFont = rtx.Font;
+                rtx.SelectionColor = Color.Blue;
+                rtx.SelectedText = nick + "  " + DateTime.Now.ToString() + "\r\n";
+            }
+            if (image != null)
+            {
+                System.IO.MemoryStream ms = new System.IO.MemoryStream();
+                image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                rtx.SelectedRtf = @"{\rtf1{\pict\pngblip\picw" + image.Width + @"\pich" + image.Height + @"\picwgoal" + image.Width * 15 +
+                    @"\pichgoal" + image.Height * 15 + " " + BitConverter.ToString(ms.ToArray()).Replace("-", "") + "}\\par}";
+            }
+            else
+            {
+                rtx.SelectionFont = ToFont(font);
+                rtx.SelectionColor = ToColor(font);
+                rtx.SelectedText = text + "\r\n";
+            }
+            rtx.ScrollToCaret();
+        }
+
+        //输入的文字按WebQQ消息格式转义
+        public static string ToMsgText(string text)
+        {
+            return text.Replace("\\", "\\\\\\\\").Replace("\"", "\\\\\\\"").Replace("\r\n", "\n").Replace("\n", "\\\\r\\\\n");
         }
 
         //图像灰度化

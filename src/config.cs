@@ -90,6 +90,8 @@ namespace WebQQ
                 FilterGroup = SettingIni.ReadValue("基本设置", "FilterGroup");
                 AddFriendFlag = Int32.Parse(SettingIni.ReadValue("请求设置", "AddFriendFlag"));
                 AddGroupFlag = Int32.Parse(SettingIni.ReadValue("请求设置", "AddGroupFlag"));
+                AddFriendDis = SettingIni.ReadValue("请求设置", "AddFriendDis");
+                AddGroupDis = SettingIni.ReadValue("请求设置", "AddGroupDis");
                 IsAutoSay = Boolean.Parse(SettingIni.ReadValue("聊天设置", "IsAutoSay"));
                 Font.size = SettingIni.ReadValue("聊天设置", "FontSize");
                 Font.color = SettingIni.ReadValue("聊天设置", "FontColor");

@@ -106,8 +106,7 @@ namespace WebQQ
                 if (poll_type == "message")
                 {
                     FriendMsgData jsonFriendMsg = (FriendMsgData)MsgObject;
-                    // strFromQQ is still empty here, so this filter test never returns; only the
-                    // group branch filters by sender.
+                    strFromQQ = Shared.GetQQNumber(lvwFriendList, jsonFriendMsg.from_uin, 3);
                     if (strFromQQ.Length > 0 && config.FilterFriend.IndexOf(strFromQQ) >= 0) return;
                   
                     if (config.IsAutoSay == true)
