@@ -45,7 +45,7 @@ namespace WebQQ
                 int intFrom = html.IndexOf("Description");
                 if (intFrom > 0)
                     repWord = "以下由" + config.RobotName + "查到[" + str[1] + "]的百科：\\\\r\\\\n" +
-                        html.Substring(intFrom + 22, html.IndexOf("...") - intFrom - 21) +
+                        html.Substring(intFrom + 22, html.IndexOf("...") - intFrom - 22) +
                         "...\\\\r\\\\n详情：" + aUri;
                 else
                     repWord = "哈哈，你倒霉，没有百科查到啊";

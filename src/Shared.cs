@@ -230,33 +230,40 @@ namespace WebQQ
 
         public static Color ToColor(CFont font)
         {
-            return Color.FromArgb(Convert.ToInt32(font.color, 16));
+            return ColorTranslator.FromHtml("#" + font.color);
         }
 
         //聊天记录：有昵称时先写昵称和时间，再写文字或图片
-        public static void AddRecRtx(RichTextBox rtx, string nick, string text, CFont font, Image image)
+        public static void AddRecRtx(FlowLayoutPanel record, string nick, string text, CFont font, Image image)
         {
-            rtx.SelectionStart = rtx.TextLength;
             if (nick.Length > 0)
             {
-                rtx.SelectionFont = rtx.Font;
-                rtx.SelectionColor = Color.Blue;
-                rtx.SelectedText = nick + "  " + DateTime.Now.ToString() + "\r\n";
+                Label labNick = new Label();
+                labNick.AutoSize = true;
+                labNick.ForeColor = Color.Blue;
+                labNick.Text = nick + "  " + DateTime.Now.ToString();
+                record.Controls.Add(labNick);
             }
+            Control item;
             if (image != null)
             {
-                System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                rtx.SelectedRtf = @"{\rtf1{\pict\pngblip\picw" + image.Width + @"\pich" + image.Height + @"\picwgoal" + image.Width * 15 +
-                    @"\pichgoal" + image.Height * 15 + " " + BitConverter.ToString(ms.ToArray()).Replace("-", "") + "}\\par}";
+                PictureBox pic = new PictureBox();
+                pic.SizeMode = PictureBoxSizeMode.AutoSize;
+                pic.Image = image;
+                item = pic;
             }
             else
             {
-                rtx.SelectionFont = ToFont(font);
-                rtx.SelectionColor = ToColor(font);
-                rtx.SelectedText = text + "\r\n";
+                Label labText = new Label();
+                labText.AutoSize = true;
+                labText.MaximumSize = new Size(record.ClientSize.Width - 25, 0);
+                labText.Font = ToFont(font);
+                labText.ForeColor = ToColor(font);
+                labText.Text = text;
+                item = labText;
             }
-            rtx.ScrollToCaret();
+            record.Controls.Add(item);
+            record.ScrollControlIntoView(item);
         }
 
         //输入的文字按WebQQ消息格式转义

@@ -15,19 +15,22 @@ namespace WebQQ
 
         private void InitializeComponent()
         {
-            this.rtxRecord = new System.Windows.Forms.RichTextBox();
+            this.flpRecord = new System.Windows.Forms.FlowLayoutPanel();
             this.txtSend = new System.Windows.Forms.TextBox();
             this.btnSend = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // rtxRecord
+            // flpRecord
             // 
-            this.rtxRecord.BackColor = System.Drawing.SystemColors.Window;
-            this.rtxRecord.Location = new System.Drawing.Point(12, 12);
-            this.rtxRecord.Name = "rtxRecord";
-            this.rtxRecord.ReadOnly = true;
-            this.rtxRecord.Size = new System.Drawing.Size(400, 260);
-            this.rtxRecord.TabIndex = 0;
+            this.flpRecord.AutoScroll = true;
+            this.flpRecord.BackColor = System.Drawing.SystemColors.Window;
+            this.flpRecord.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.flpRecord.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpRecord.Location = new System.Drawing.Point(12, 12);
+            this.flpRecord.Name = "flpRecord";
+            this.flpRecord.Size = new System.Drawing.Size(400, 260);
+            this.flpRecord.TabIndex = 0;
+            this.flpRecord.WrapContents = false;
             // 
             // txtSend
             // 
@@ -54,7 +57,7 @@ namespace WebQQ
             this.ClientSize = new System.Drawing.Size(424, 383);
             this.Controls.Add(this.btnSend);
             this.Controls.Add(this.txtSend);
-            this.Controls.Add(this.rtxRecord);
+            this.Controls.Add(this.flpRecord);
             this.Name = "frmFriendMsg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "聊天";
@@ -65,7 +68,7 @@ namespace WebQQ
 
         }
 
-        private System.Windows.Forms.RichTextBox rtxRecord;
+        private System.Windows.Forms.FlowLayoutPanel flpRecord;
         private System.Windows.Forms.TextBox txtSend;
         private System.Windows.Forms.Button btnSend;
     }

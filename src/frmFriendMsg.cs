@@ -24,7 +24,7 @@ namespace WebQQ
 
         public void AddRecRtx(string nick, string text, CFont font, Image image)
         {
-            Shared.AddRecRtx(rtxRecord, nick, text, font, image);
+            Shared.AddRecRtx(flpRecord, nick, text, font, image);
         }
 
         private void btnSend_Click(object sender, EventArgs e)

@@ -62,6 +62,7 @@ namespace WebQQ
             // 
             // labNick
             // 
+            this.labNick.AutoSize = true;
             this.labNick.Location = new System.Drawing.Point(90, 56);
             this.labNick.Name = "labNick";
             this.labNick.Size = new System.Drawing.Size(220, 12);
@@ -69,6 +70,7 @@ namespace WebQQ
             // 
             // labSign
             // 
+            this.labSign.AutoSize = true;
             this.labSign.Location = new System.Drawing.Point(90, 80);
             this.labSign.Name = "labSign";
             this.labSign.Size = new System.Drawing.Size(220, 24);

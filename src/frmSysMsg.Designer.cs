@@ -27,6 +27,7 @@ namespace WebQQ
             // 
             // labType
             // 
+            this.labType.AutoSize = true;
             this.labType.Location = new System.Drawing.Point(16, 16);
             this.labType.Name = "labType";
             this.labType.Size = new System.Drawing.Size(320, 12);
@@ -34,6 +35,7 @@ namespace WebQQ
             // 
             // labAccount
             // 
+            this.labAccount.AutoSize = true;
             this.labAccount.Location = new System.Drawing.Point(16, 40);
             this.labAccount.Name = "labAccount";
             this.labAccount.Size = new System.Drawing.Size(320, 12);
@@ -41,6 +43,7 @@ namespace WebQQ
             // 
             // labMsg
             // 
+            this.labMsg.AutoSize = true;
             this.labMsg.Location = new System.Drawing.Point(16, 64);
             this.labMsg.Name = "labMsg";
             this.labMsg.Size = new System.Drawing.Size(320, 36);

@@ -53,7 +53,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_POST(self):
         body = self.rfile.read(int(self.headers.get("Content-Length", 0))).decode()
-        self.route(body if self.path.endswith("/inject") else {k: v[0] for k, v in parse_qs(body).items()})
+        self.route(body if self.path.endswith("/inject") else {k: v[0] for k, v in parse_qs(body, keep_blank_values=True).items()})
 
     def route(self, form):
         url = urlsplit(self.path)
