@@ -45,12 +45,12 @@ namespace WebQQ
                 int intFrom = html.IndexOf("Description");
                 if (intFrom > 0)
                     repWord = "以下由" + config.RobotName + "查到[" + str[1] + "]的百科：\\\\r\\\\n" +
-                        html.Substring(intFrom + 22, html.IndexOf("...") - intFrom - 22) +
+                        html.Substring(intFrom + 22).Split(new[] { "...", "\"" }, StringSplitOptions.None)[0] +
                         "...\\\\r\\\\n详情：" + aUri;
                 else
                     repWord = "哈哈，你倒霉，没有百科查到啊";
             }
-            else if (wend >= 0 && aend > 0 &&//学习判断
+            else if (wend >= 0 && aend >= 3 && aend + 2 <= word.Length &&//学习判断
                 ((config.IsLearnFriend && poll_type == "message") || (config.IsLearnGroup && poll_type == "group_message")))
             {
                 config.FormConfig.AddWord(word.Substring(3, aend - 3).Trim(), word.Substring(aend + 2).Trim());
@@ -80,9 +80,9 @@ namespace WebQQ
                 if (poll_type == "group_message")
                 {
                     if (config.IsStopUseRobot == false 
-                        && Voter.IndexOf(Speaker) < 0)
+                        && Voter.IndexOf("," + Speaker + ",") < 0)
                     {
-                        Voter += Speaker;
+                        Voter += "," + Speaker + ",";
                         StopVoteNum++;
                         repWord = "已经获得停用的投票：" + StopVoteNum + "/3";
                         if (StopVoteNum >= 3)
@@ -107,9 +107,9 @@ namespace WebQQ
                 if (poll_type == "group_message")
                 {
                     if (config.IsStopUseRobot == true
-                        && Voter.IndexOf(Speaker) < 0)
+                        && Voter.IndexOf("," + Speaker + ",") < 0)
                     {
-                        Voter += Speaker;
+                        Voter += "," + Speaker + ",";
                         StartVoteNum++;
                         repWord = "已经获得启用的投票：" + StartVoteNum + "/3";
                         if (StartVoteNum >= 3)
@@ -195,7 +195,7 @@ namespace WebQQ
             for (int i = 0; i < config.FormConfig.lvwWordsList.Items.Count; i++)
             {
                 Application.DoEvents();
-                SortPercent = 100 / config.FormConfig.lvwWordsList.Items.Count;
+                SortPercent = (i + 1) * 100 / config.FormConfig.lvwWordsList.Items.Count;
                 for (int j = i + 1; j < config.FormConfig.lvwWordsList.Items.Count; j++)
                 {
                     Application.DoEvents();

@@ -58,6 +58,7 @@ namespace WebQQ
             }
             if (k == -1)
             {
+                if (CountFriendFrm == frmFriend.Length) Array.Resize(ref frmFriend, CountFriendFrm * 2);
                 k = CountFriendFrm++;
                 frmFriend[k] = new frmFriendMsg();
                 frmFriend[k].gid = FMsg.id;
@@ -113,6 +114,7 @@ namespace WebQQ
             }
             if (k == -1)
             {
+                if (CountGroupFrm == frmGroup.Length) Array.Resize(ref frmGroup, CountGroupFrm * 2);
                 k = CountGroupFrm++;
                 frmGroup[k] = new frmGroupMsg();
                 frmGroup[k].name = nick;

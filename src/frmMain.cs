@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO;
 using yiwoSDK;
@@ -107,7 +108,7 @@ namespace WebQQ
                 {
                     FriendMsgData jsonFriendMsg = (FriendMsgData)MsgObject;
                     strFromQQ = Shared.GetQQNumber(lvwFriendList, jsonFriendMsg.from_uin, 3);
-                    if (strFromQQ.Length > 0 && config.FilterFriend.IndexOf(strFromQQ) >= 0) return;
+                    if (strFromQQ.Length > 0 && Regex.IsMatch(config.FilterFriend, "(?<!\\d)" + strFromQQ + "(?!\\d)")) return;
                   
                     if (config.IsAutoSay == true)
                     {
@@ -143,9 +144,7 @@ namespace WebQQ
                     // Column 3 of the group list holds the gid, which from_uin is matched against;
                     // the returned group number is what FilterGroup is searched for.
                     string qqNumber = Shared.GetGroupNumber(lvwGroupList, jsonGroupMsg.from_uin, 3);
-                    // IndexOf is a substring search, so a group number contained inside a longer
-                    // filter entry also matches.
-                    if (qqNumber.Length > 0 && config.FilterGroup.IndexOf(qqNumber) >= 0) return;
+                    if (qqNumber.Length > 0 && Regex.IsMatch(config.FilterGroup, "(?<!\\d)" + qqNumber + "(?!\\d)")) return;
 
                     if (config.IsAutoSay == true) AutoDo(poll_type, MsgObject);
                     else Shared.ShowGroupFrm(lvwGroupList, jsonGroupMsg);

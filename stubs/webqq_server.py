@@ -78,7 +78,7 @@ class Handler(BaseHTTPRequestHandler):
                 return self.reply("", 302, headers=[("Location", "/view/%d.htm" % titles.index(query["word"]))])
             return self.reply("<html><body>没有找到</body></html>", kind="text/html; charset=utf-8")
         title = titles[int(path.split("/")[-1].split(".")[0])]
-        self.reply('<html><head><meta name="Description" content="%s..."></head></html>' % data["baike"][title],
+        self.reply('<html><head><meta name="Description" content="%s"></head></html>' % data["baike"][title],
                    kind="text/html; charset=utf-8")
 
     def on_login(self, query, form):

@@ -269,6 +269,10 @@ namespace WebQQ
             StringAssert.Contains("路人甲", Shared.frmFriend[1].Text);
             Ctl<TextBox>(Shared.frmFriend[1], "txtSend").Text = "你好";
             Assert.AreEqual(new object[] { "session", "9005", "7001" }, Sent(() => Click(Shared.frmFriend[1], "btnSend"), "kind", "to", "group"));
+            //超过50个聊天窗口
+            for (int i = 0; i < 50; i++)
+                Inject("sess_message", (9100 + i).ToString(), ",\"id\":\"7001\"", "\"你好\"");
+            WaitFor(() => Shared.CountFriendFrm == 52 && Shared.frmFriend[51].Visible);
         }
 
         [Test]
@@ -329,6 +333,7 @@ namespace WebQQ
             Assert.AreEqual("#停用 命令仅供群成员使用", Reply("message", "9002", "#停用"));
             Assert.AreEqual("以下由易Q查到[苹果]的百科：\r\n苹果是蔷薇科苹果属植物的果实，味甜，可生食...\r\n详情：http://baike.baidu.com/view/0.htm",
                 Reply("message", "9002", "#百科 苹果"));
+            StringAssert.Contains("西瓜是葫芦科的一年生草本植物...", Reply("message", "9002", "#百科 西瓜"));
             Assert.AreEqual("哈哈，你倒霉，没有百科查到啊", Reply("message", "9002", "#百科 香蕉"));
             Assert.AreEqual("易Q觉得今天天气不错", Reply("message", "9002", "天气怎么样"));
             StringAssert.StartsWith("这个问题易Q还不会", Reply("message", "9002", "随便说说"));
