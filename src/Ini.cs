@@ -18,7 +18,7 @@ namespace WebQQ
             this.sPath = path;
         }
 
-        public void Writue(string section, string key, string value)
+        public void WriteValue(string section, string key, string value)
         {
             WritePrivateProfileString(section, key, value, this.sPath);
         }

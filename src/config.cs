@@ -60,24 +60,24 @@ namespace WebQQ
         //保存机制人配置文件
         public static void Save()
         {
-            SettingIni.Writue("基本设置", "RobotName", RobotName);
-            SettingIni.Writue("基本设置", "FilterFriend", FilterFriend);
-            SettingIni.Writue("基本设置", "FilterGroup", FilterGroup);
-            SettingIni.Writue("请求设置", "AddFriendFlag", AddFriendFlag.ToString());
-            SettingIni.Writue("请求设置", "AddGroupFlag", AddGroupFlag.ToString());
-            SettingIni.Writue("请求设置", "AddFriendDis", AddFriendDis);
-            SettingIni.Writue("请求设置", "AddGroupDis", AddGroupDis);
-            SettingIni.Writue("聊天设置", "IsAutoSay", IsAutoSay.ToString());
-            SettingIni.Writue("聊天设置", "FontSize", Font.size);
-            SettingIni.Writue("聊天设置", "FontColor", Font.color);
-            SettingIni.Writue("聊天设置", "FontStyle", Font.style);
-            SettingIni.Writue("聊天设置", "FontName", Font.name);
-            SettingIni.Writue("聊天设置", "IsLearnFriend", IsLearnFriend.ToString());
-            SettingIni.Writue("聊天设置", "IsLearnGroup", IsLearnGroup.ToString());
-            SettingIni.Writue("聊天设置", "IsNoWordFriend", IsNoWordFriend.ToString());
-            SettingIni.Writue("聊天设置", "IsNoWordGroup", IsNoWordGroup.ToString());
-            SettingIni.Writue("聊天设置", "IsRecordMsg", IsRecordMsg.ToString());
-            SettingIni.Writue("聊天设置", "ReplyDelay", ReplyDelay.ToString());
+            SettingIni.WriteValue("基本设置", "RobotName", RobotName);
+            SettingIni.WriteValue("基本设置", "FilterFriend", FilterFriend);
+            SettingIni.WriteValue("基本设置", "FilterGroup", FilterGroup);
+            SettingIni.WriteValue("请求设置", "AddFriendFlag", AddFriendFlag.ToString());
+            SettingIni.WriteValue("请求设置", "AddGroupFlag", AddGroupFlag.ToString());
+            SettingIni.WriteValue("请求设置", "AddFriendDis", AddFriendDis);
+            SettingIni.WriteValue("请求设置", "AddGroupDis", AddGroupDis);
+            SettingIni.WriteValue("聊天设置", "IsAutoSay", IsAutoSay.ToString());
+            SettingIni.WriteValue("聊天设置", "FontSize", Font.size);
+            SettingIni.WriteValue("聊天设置", "FontColor", Font.color);
+            SettingIni.WriteValue("聊天设置", "FontStyle", Font.style);
+            SettingIni.WriteValue("聊天设置", "FontName", Font.name);
+            SettingIni.WriteValue("聊天设置", "IsLearnFriend", IsLearnFriend.ToString());
+            SettingIni.WriteValue("聊天设置", "IsLearnGroup", IsLearnGroup.ToString());
+            SettingIni.WriteValue("聊天设置", "IsNoWordFriend", IsNoWordFriend.ToString());
+            SettingIni.WriteValue("聊天设置", "IsNoWordGroup", IsNoWordGroup.ToString());
+            SettingIni.WriteValue("聊天设置", "IsRecordMsg", IsRecordMsg.ToString());
+            SettingIni.WriteValue("聊天设置", "ReplyDelay", ReplyDelay.ToString());
         }
 
         //读取机器人配置文件
