@@ -112,7 +112,7 @@ namespace WebQQ
             txtMsgRecord.AppendText(DateTime.Now.ToString() + " " + type + "：" + msg + "\r\n");
         }
 
-        public void IniQQInfo(string card, Image head)
+        public void InitQQInfo(string card, Image head)
         {
             json j = new json(card);
             picHead.Image = head;

@@ -48,7 +48,7 @@ namespace WebQQ
             this.Hide();
             Shared.fMain.Show();
             Shared.fMain.LoadInfo();
-            Shared.fMain.LoadFrientList();
+            Shared.fMain.LoadFriendList();
             Shared.fMain.LoadGroupList();
         }
     }

@@ -73,7 +73,7 @@ namespace WebQQ
             this.lvwFriendList.Size = new System.Drawing.Size(263, 234);
             this.lvwFriendList.TabIndex = 13;
             this.lvwFriendList.UseCompatibleStateImageBehavior = false;
-            this.lvwFriendList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvwFriends_MouseClick);
+            this.lvwFriendList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvwFriendList_MouseClick);
             // 
             // tabPage3
             // 
@@ -196,7 +196,7 @@ namespace WebQQ
             this.Text = "新宇QQ机器人1.0";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);

@@ -22,7 +22,7 @@ namespace WebQQ
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             // Handler runs on the client's polling thread; tmpMessage marshals each message onto
             // the UI thread before any control is touched.
@@ -51,7 +51,7 @@ namespace WebQQ
             label1.Text = Shared.MyNick = jsonCard.GetValue("nick");
             label2.Text = Shared.MySign = jsonCard.GetValue("lnick", WebQQClient.GetSign(WebQQClient.GetMyQQ()));
 
-            config.FormConfig.IniQQInfo(readStruser_info, pictureBox1.Image);
+            config.FormConfig.InitQQInfo(readStruser_info, pictureBox1.Image);
 
         }
 
@@ -249,7 +249,7 @@ namespace WebQQ
         /// value in each row (the uin) has no header column but is still stored as SubItems[3],
         /// which the click handler reads.
         /// </summary>
-        public void LoadFrientList()
+        public void LoadFriendList()
         {
             lvwFriendList.View = View.Details;
             lvwFriendList.FullRowSelect = true;
@@ -294,7 +294,7 @@ namespace WebQQ
         }
 
         /// <summary>
-        /// Like LoadFrientList, it adds columns on each call. A non-zero retcode leaves the list
+        /// Like LoadFriendList, it adds columns on each call. A non-zero retcode leaves the list
         /// empty with no message, and the catch treats any exception as having no groups.
         /// </summary>
         public void LoadGroupList()
@@ -346,7 +346,7 @@ namespace WebQQ
             Environment.Exit(0);
         }
 
-        private void lvwFriends_MouseClick(object sender, MouseEventArgs e)
+        private void lvwFriendList_MouseClick(object sender, MouseEventArgs e)
         {
             if (lvwFriendList.SelectedItems == null || lvwFriendList.SelectedItems.Count == 0) return;
             FriendMsgData jsonFriendMsg = new FriendMsgData("");

@@ -247,7 +247,7 @@ namespace WebQQ
             config.IsAutoSay = false;
             Ctl<ListView>(Shared.fMain, "lvwFriendList").Items[0].Selected = true;
             for (int i = 0; i < 2; i++)
-                Shared.fMain.GetType().GetMethod("lvwFriends_MouseClick", Any).Invoke(Shared.fMain, new object[] { null, null });
+                Shared.fMain.GetType().GetMethod("lvwFriendList_MouseClick", Any).Invoke(Shared.fMain, new object[] { null, null });
             Assert.AreEqual(1, Shared.CountFriendFrm);
             frmFriendMsg chat = Shared.frmFriend[0];
             StringAssert.Contains("阿明", chat.Text);
