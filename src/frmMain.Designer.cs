@@ -24,16 +24,16 @@ namespace WebQQ
             this.lvwGroupList = new System.Windows.Forms.ListView();
             this.cboNewStatus = new System.Windows.Forms.ComboBox();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.picHead = new System.Windows.Forms.PictureBox();
+            this.labMyNick = new System.Windows.Forms.Label();
+            this.labMySign = new System.Windows.Forms.Label();
             this.btnConfig = new System.Windows.Forms.Button();
             this.btnSearch = new System.Windows.Forms.Button();
             this.btnOut = new System.Windows.Forms.Button();
             this.tabControl1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picHead)).BeginInit();
             this.SuspendLayout();
             // 
             // labNick
@@ -115,34 +115,34 @@ namespace WebQQ
             this.linkLabel1.Text = "官网";
             this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
-            // pictureBox1
+            // picHead
             // 
-            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox1.Location = new System.Drawing.Point(19, 21);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(58, 53);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 23;
-            this.pictureBox1.TabStop = false;
+            this.picHead.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.picHead.Location = new System.Drawing.Point(19, 21);
+            this.picHead.Name = "picHead";
+            this.picHead.Size = new System.Drawing.Size(58, 53);
+            this.picHead.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.picHead.TabIndex = 23;
+            this.picHead.TabStop = false;
             // 
-            // label1
+            // labMyNick
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label1.Location = new System.Drawing.Point(83, 21);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(153, 19);
-            this.label1.TabIndex = 24;
-            this.label1.Text = "正在加载网名...";
+            this.labMyNick.AutoSize = true;
+            this.labMyNick.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labMyNick.Location = new System.Drawing.Point(83, 21);
+            this.labMyNick.Name = "labMyNick";
+            this.labMyNick.Size = new System.Drawing.Size(153, 19);
+            this.labMyNick.TabIndex = 24;
+            this.labMyNick.Text = "正在加载网名...";
             // 
-            // label2
+            // labMySign
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(85, 55);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(119, 12);
-            this.label2.TabIndex = 25;
-            this.label2.Text = "正在获取个性签名...";
+            this.labMySign.AutoSize = true;
+            this.labMySign.Location = new System.Drawing.Point(85, 55);
+            this.labMySign.Name = "labMySign";
+            this.labMySign.Size = new System.Drawing.Size(119, 12);
+            this.labMySign.TabIndex = 25;
+            this.labMySign.Text = "正在获取个性签名...";
             // 
             // btnConfig
             // 
@@ -182,9 +182,9 @@ namespace WebQQ
             this.Controls.Add(this.btnOut);
             this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.btnConfig);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.labMySign);
+            this.Controls.Add(this.labMyNick);
+            this.Controls.Add(this.picHead);
             this.Controls.Add(this.linkLabel1);
             this.Controls.Add(this.cboNewStatus);
             this.Controls.Add(this.tabControl1);
@@ -200,7 +200,7 @@ namespace WebQQ
             this.tabControl1.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picHead)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -214,9 +214,9 @@ namespace WebQQ
         private System.Windows.Forms.ListView lvwGroupList;
         private System.Windows.Forms.ComboBox cboNewStatus;
         private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.PictureBox picHead;
+        private System.Windows.Forms.Label labMyNick;
+        private System.Windows.Forms.Label labMySign;
         private System.Windows.Forms.Button btnConfig;
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.Button btnOut;

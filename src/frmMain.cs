@@ -42,16 +42,16 @@ namespace WebQQ
             }
             this.cboNewStatus.SelectedIndex = Shared.CurrStatusId;
 
-            pictureBox1.Image = WebQQClient.GetQQHeadImage(WebQQClient.GetMyQQ());
+            picHead.Image = WebQQClient.GetQQHeadImage(WebQQClient.GetMyQQ());
 
             json jsonCard = new json("");
             string readStruser_info = WebQQClient.GetPersionCard(WebQQClient.GetMyQQ());
             jsonCard.SetData(readStruser_info);
 
-            label1.Text = Shared.MyNick = jsonCard.GetValue("nick");
-            label2.Text = Shared.MySign = jsonCard.GetValue("lnick", WebQQClient.GetSign(WebQQClient.GetMyQQ()));
+            labMyNick.Text = Shared.MyNick = jsonCard.GetValue("nick");
+            labMySign.Text = Shared.MySign = jsonCard.GetValue("lnick", WebQQClient.GetSign(WebQQClient.GetMyQQ()));
 
-            config.FormConfig.InitQQInfo(readStruser_info, pictureBox1.Image);
+            config.FormConfig.InitQQInfo(readStruser_info, picHead.Image);
 
         }
 
@@ -86,7 +86,7 @@ namespace WebQQ
 
             if (poll_type == "kick_message")
             {
-                pictureBox1.Image = Shared.WhiteAndBlack(pictureBox1.Image);
+                picHead.Image = Shared.WhiteAndBlack(picHead.Image);
                 cboNewStatus.Text = "离线";
                 MessageBox.Show("您的账号在另一地点登录，您已被迫下线。");
                 WebQQClient.Quit();
@@ -97,7 +97,7 @@ namespace WebQQ
             }
             else if (retcode != 0)
             {
-                pictureBox1.Image = Shared.WhiteAndBlack(pictureBox1.Image);
+                picHead.Image = Shared.WhiteAndBlack(picHead.Image);
                 cboNewStatus.Text = "离线";
                 MessageBox.Show("您的账号已经掉线，错误代码（" + retcode + ")");
                 WebQQClient.Quit();
@@ -404,7 +404,7 @@ namespace WebQQ
                 if (Shared.CurrStatusId == 5)
                 {
                     int rel = WebQQClient.ReLogin(cboNewStatus.Text);
-                    if (rel == 0) pictureBox1.Image = WebQQClient.GetQQHeadImage(WebQQClient.GetMyQQ());
+                    if (rel == 0) picHead.Image = WebQQClient.GetQQHeadImage(WebQQClient.GetMyQQ());
                     else cboNewStatus.Text = "离线";
                 }
                 else
@@ -415,7 +415,7 @@ namespace WebQQ
                 Shared.CurrStatusId = cboNewStatus.SelectedIndex;
                 if (cboNewStatus.Text == "离线")
                 {
-                    pictureBox1.Image = Shared.WhiteAndBlack(pictureBox1.Image);
+                    picHead.Image = Shared.WhiteAndBlack(picHead.Image);
                     WebQQClient.Quit();
                 }
             }

@@ -137,7 +137,7 @@ namespace WebQQ
 
         static bool IsGrey()
         {
-            Color c = ((Bitmap)Ctl<PictureBox>(Shared.fMain, "pictureBox1").Image).GetPixel(20, 20);
+            Color c = ((Bitmap)Ctl<PictureBox>(Shared.fMain, "picHead").Image).GetPixel(20, 20);
             return c.R == c.G && c.G == c.B;
         }
 
@@ -160,7 +160,7 @@ namespace WebQQ
         [Test]
         public void Test02_InfoAndLists()
         {
-            Assert.AreEqual("小宇 今天也要好好聊天", Ctl<Label>(Shared.fMain, "label1").Text + " " + Ctl<Label>(Shared.fMain, "label2").Text);
+            Assert.AreEqual("小宇 今天也要好好聊天", Ctl<Label>(Shared.fMain, "labMyNick").Text + " " + Ctl<Label>(Shared.fMain, "labMySign").Text);
             Assert.IsFalse(IsGrey());
             Assert.AreEqual(new[] { "1", "阿明", "10002", "9002" }, Row(Ctl<ListView>(Shared.fMain, "lvwFriendList"), 0));
             Assert.AreEqual(new[] { "2", "钓鱼爱好者", "300002", "7002", "8002" }, Row(Ctl<ListView>(Shared.fMain, "lvwGroupList"), 1));
