@@ -202,9 +202,9 @@ namespace WebQQ
             string sBase = "";
             for (int i = 0; i < htmlBase.Length; i += 3)
             {//解密ASCII码
-                string qq = htmlBase.Substring(i, 3).ToCharArray()[0].ToString();
-                qq += htmlBase.Substring(i, 3).ToCharArray()[2].ToString();
-                sBase += Convert.ToChar(Convert.ToInt32(qq, 16));
+                string hex = htmlBase.Substring(i, 3).ToCharArray()[0].ToString();
+                hex += htmlBase.Substring(i, 3).ToCharArray()[2].ToString();
+                sBase += Convert.ToChar(Convert.ToInt32(hex, 16));
             }
             string[] Cookie = CFun.Split(e.DeBase64(sBase), "||");//经常使用的QQ
             Dictionary<string, string> QQList = new Dictionary<string, string>();

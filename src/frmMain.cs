@@ -45,13 +45,13 @@ namespace WebQQ
             picHead.Image = WebQQClient.GetQQHeadImage(WebQQClient.GetMyQQ());
 
             json jsonCard = new json("");
-            string readStruser_info = WebQQClient.GetPersionCard(WebQQClient.GetMyQQ());
-            jsonCard.SetData(readStruser_info);
+            string strUserInfo = WebQQClient.GetPersionCard(WebQQClient.GetMyQQ());
+            jsonCard.SetData(strUserInfo);
 
             labMyNick.Text = Shared.MyNick = jsonCard.GetValue("nick");
             labMySign.Text = Shared.MySign = jsonCard.GetValue("lnick", WebQQClient.GetSign(WebQQClient.GetMyQQ()));
 
-            config.FormConfig.InitQQInfo(readStruser_info, picHead.Image);
+            config.FormConfig.InitQQInfo(strUserInfo, picHead.Image);
 
         }
 
@@ -173,57 +173,57 @@ namespace WebQQ
         /// </summary>
         private void AutoDo(string poll_type, Object MsgObject)
         {
-            FriendMsgData formFriendMsg;
-            GroupMsgData formGroupMsg;
+            FriendMsgData jsonFriendMsg;
+            GroupMsgData jsonGroupMsg;
             string tmpWord, qqNick;
             SystemMsgData jsonSystemMsg;
             switch (poll_type)
             {
                 case "message":
-                    formFriendMsg = (FriendMsgData)MsgObject;
-                    qqNick = Shared.GetQQNick(lvwFriendList, formFriendMsg.from_uin, 3);
-                    tmpWord = AutoWords.GetWord(poll_type,qqNick, formFriendMsg.OnlyText);
+                    jsonFriendMsg = (FriendMsgData)MsgObject;
+                    qqNick = Shared.GetQQNick(lvwFriendList, jsonFriendMsg.from_uin, 3);
+                    tmpWord = AutoWords.GetWord(poll_type,qqNick, jsonFriendMsg.OnlyText);
 
                     // "[noword]" is the fallback key asked for when no keyword matched; for
                     // friends it is only used when IsNoWordFriend is set.
                     if (tmpWord.Length == 0) if (config.IsNoWordFriend == true) tmpWord = AutoWords.GetWord(poll_type, qqNick, "[noword]");
                     if (tmpWord.Length > 0)
                     {
-                        WebQQClient.SendMsgToFriend(formFriendMsg.from_uin, tmpWord, "", "宋体", "10", "000000", "0,0,0");
-                        if (config.IsRecordMsg == true) config.FormConfig.RecordMsg("好友消息", qqNick + "说：" + formFriendMsg.OnlyText + "【" + tmpWord + "】");
+                        WebQQClient.SendMsgToFriend(jsonFriendMsg.from_uin, tmpWord, "", "宋体", "10", "000000", "0,0,0");
+                        if (config.IsRecordMsg == true) config.FormConfig.RecordMsg("好友消息", qqNick + "说：" + jsonFriendMsg.OnlyText + "【" + tmpWord + "】");
                     }
                     break;
                 case "sess_message":
-                    formFriendMsg = (FriendMsgData)MsgObject;
+                    jsonFriendMsg = (FriendMsgData)MsgObject;
                     // A session sender is not in the friend list, so the raw from_uin stands in
                     // for the nick.
-                    qqNick = formFriendMsg.from_uin;
-                    tmpWord = AutoWords.GetWord(poll_type, qqNick, formFriendMsg.OnlyText);
+                    qqNick = jsonFriendMsg.from_uin;
+                    tmpWord = AutoWords.GetWord(poll_type, qqNick, jsonFriendMsg.OnlyText);
 
                     // Unlike friend and group messages, the session fallback is not gated by any
                     // config flag.
                     if (tmpWord.Length == 0) tmpWord = AutoWords.GetWord(poll_type, qqNick, "[noword]");
                     if (tmpWord.Length > 0)
                     {
-                        WebQQClient.SendMsgToGroupFriend(formFriendMsg.id, formFriendMsg.from_uin, tmpWord, "", "宋体", "10", "000000", "0,0,0");
-                        if (config.IsRecordMsg == true) config.FormConfig.RecordMsg("群成员消息", qqNick + "说：" + formFriendMsg.OnlyText + "【" + tmpWord + "】");
+                        WebQQClient.SendMsgToGroupFriend(jsonFriendMsg.id, jsonFriendMsg.from_uin, tmpWord, "", "宋体", "10", "000000", "0,0,0");
+                        if (config.IsRecordMsg == true) config.FormConfig.RecordMsg("群成员消息", qqNick + "说：" + jsonFriendMsg.OnlyText + "【" + tmpWord + "】");
                     }
                     break;
                 case "group_message":
-                    formGroupMsg = (GroupMsgData)MsgObject;
-                    tmpWord = AutoWords.GetWord(poll_type, formGroupMsg.send_uin, formGroupMsg.OnlyText);
+                    jsonGroupMsg = (GroupMsgData)MsgObject;
+                    tmpWord = AutoWords.GetWord(poll_type, jsonGroupMsg.send_uin, jsonGroupMsg.OnlyText);
                     // Parsed as (stopped AND (reply contains "成功停止" OR message contains "#启用")) OR
                     // not stopped. While stopped, only the stop confirmation or an enable command
                     // gets through.
-                    if(config.IsStopUseRobot && (tmpWord.IndexOf("成功停止") >= 0 || formGroupMsg.OnlyText.IndexOf("#启用") >= 0) || config.IsStopUseRobot==false)
+                    if(config.IsStopUseRobot && (tmpWord.IndexOf("成功停止") >= 0 || jsonGroupMsg.OnlyText.IndexOf("#启用") >= 0) || config.IsStopUseRobot==false)
                     {
                         // The group fallback passes an empty nick, so the fallback reply cannot
                         // depend on the sender.
                         if (tmpWord.Length == 0) if (config.IsNoWordGroup == true) tmpWord = AutoWords.GetWord(poll_type, "", "[noword]");
                         if (tmpWord.Length > 0)
                         {
-                            WebQQClient.SendMsgToGroup(formGroupMsg.from_uin, formGroupMsg.group_code, tmpWord, "", "宋体", "10", "000000", "0,0,0");
-                            if (config.IsRecordMsg == true) config.FormConfig.RecordMsg(formGroupMsg.from_uin + "群消息", "说：" + formGroupMsg.OnlyText + "【" + tmpWord + "】");
+                            WebQQClient.SendMsgToGroup(jsonGroupMsg.from_uin, jsonGroupMsg.group_code, tmpWord, "", "宋体", "10", "000000", "0,0,0");
+                            if (config.IsRecordMsg == true) config.FormConfig.RecordMsg(jsonGroupMsg.from_uin + "群消息", "说：" + jsonGroupMsg.OnlyText + "【" + tmpWord + "】");
                         }
                     }
                     break;
@@ -320,12 +320,12 @@ namespace WebQQ
                     {
                         string strGroupName = JsonGroupList.GetValue("gnamelist.name");
                         string strGroupGID = JsonGroupList.GetValue("gnamelist.gid");
-                        string strGROUPCODE = JsonGroupList.GetValue("gnamelist.code");
+                        string strGroupCode = JsonGroupList.GetValue("gnamelist.code");
                         
                         Application.DoEvents();
                         // Order: 0 index, 1 name, 2 group number, 3 gid, 4 code. The click handler
                         // reads 3 and 4, the filter lookup reads 3, and export reads 1 and 2.
-                        string[] strGroupNo = { (i + 1).ToString(), strGroupName, WebQQClient.GetGroupNumber(strGROUPCODE), strGroupGID,strGROUPCODE };
+                        string[] strGroupNo = { (i + 1).ToString(), strGroupName, WebQQClient.GetGroupNumber(strGroupCode), strGroupGID,strGroupCode };
 
                         ListViewItem tmpGroupLvi = new ListViewItem(strGroupNo);
                         lvwGroupList.Items.Add(tmpGroupLvi);
@@ -455,14 +455,14 @@ namespace WebQQ
             }
 
              string strGroupName = "";
-             string strGroupGID = "";
+             string strGroupNumber = "";
 
             strData += "\r\n我的群列表如下：\r\n";
             for (int i = 0; i < lvwGroupList.Items.Count; i++)
             {
                 strGroupName = lvwGroupList.Items[i].SubItems[1].Text;
-                strGroupGID = lvwGroupList.Items[i].SubItems[2].Text;
-                strData += (i + 1) + " " + strGroupName + " " + strGroupGID + "\r\n";
+                strGroupNumber = lvwGroupList.Items[i].SubItems[2].Text;
+                strData += (i + 1) + " " + strGroupName + " " + strGroupNumber + "\r\n";
             }
             
             if (SaveTextFile(strData)) MessageBox.Show("您的好友列表和群列表信息已经保存成功！请保管好信息。", "易Q提示");
