@@ -202,8 +202,8 @@ namespace WebQQ
                     if (config.FormConfig.lvwWordsList.Items[i].SubItems[1].Text.CompareTo(
                         config.FormConfig.lvwWordsList.Items[j].SubItems[1].Text) == 1)
                     {
-                        System.Windows.Forms.ListViewItem ltmp = config.FormConfig.lvwWordsList.Items[j];
-                        config.FormConfig.lvwWordsList.Items[j] = (System.Windows.Forms.ListViewItem)
+                        ListViewItem ltmp = config.FormConfig.lvwWordsList.Items[j];
+                        config.FormConfig.lvwWordsList.Items[j] = (ListViewItem)
                             config.FormConfig.lvwWordsList.Items[i].Clone();
                         config.FormConfig.lvwWordsList.Items[i] = ltmp;
                     }

@@ -80,8 +80,6 @@ namespace WebQQ
         /// </summary>
         private void ReceiveMessage(string MyQQ, int retcode, string poll_type,object MsgObject,string MsgString)
         {
-            CFace cFace = new CFace();
-            CFont cFont = new CFont();
             string strFromQQ = "";
 
             if (poll_type == "kick_message")
@@ -352,7 +350,7 @@ namespace WebQQ
             FriendMsgData jsonFriendMsg = new FriendMsgData("");
             // Only the uin is filled in; ShowFriendFrm receives an otherwise empty message, unlike
             // the incoming-message path.
-            jsonFriendMsg.from_uin = lvwFriendList.SelectedItems[0].SubItems[3].Text.ToString();
+            jsonFriendMsg.from_uin = lvwFriendList.SelectedItems[0].SubItems[3].Text;
             Shared.ShowFriendFrm(lvwFriendList, jsonFriendMsg);
         }
 
@@ -360,8 +358,8 @@ namespace WebQQ
         {
             if (lvwGroupList.SelectedItems == null || lvwGroupList.SelectedItems.Count == 0) return;
             GroupMsgData jsonGroupMsg=new GroupMsgData("");
-            jsonGroupMsg.from_uin = lvwGroupList.SelectedItems[0].SubItems[3].Text.ToString();
-            jsonGroupMsg.group_code = lvwGroupList.SelectedItems[0].SubItems[4].Text.ToString();
+            jsonGroupMsg.from_uin = lvwGroupList.SelectedItems[0].SubItems[3].Text;
+            jsonGroupMsg.group_code = lvwGroupList.SelectedItems[0].SubItems[4].Text;
             Shared.ShowGroupFrm(lvwGroupList, jsonGroupMsg);
         }
 
